@@ -1472,7 +1472,7 @@ namespace BrabeLix
             // 
             // timerRefresh
             // 
-            this.timerRefresh.AutoReset = false;
+            this.timerRefresh.AutoReset = true;
             this.timerRefresh.Interval = 60000;
             this.timerRefresh.SynchronizingObject = this;
             this.timerRefresh.Elapsed += new System.Timers.ElapsedEventHandler(this.timerRefresh_Elapsed);
@@ -2088,7 +2088,7 @@ namespace BrabeLix
 		//---------------------------------------------------
 		private void timerRefresh_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
-			// timerRefresh has AutoReset off, so each Start yields one elapsed call.
+			// timerRefresh repeats at its interval until auto refresh is turned off.
 			ShowData();
 		}
 		#endregion
@@ -2270,9 +2270,9 @@ namespace BrabeLix
 		//---------------------------------------------------
 		private void cbFlushMinute_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// A key code of 48 or less, or 57 or more, counts as invalid, and the last typed
+			// A key code other than the digits 48 to 57 counts as invalid, and the last typed
 			// character is removed.
-			if(e.KeyValue <= 48 || e.KeyValue >= 57)
+			if(e.KeyValue < 48 || e.KeyValue > 57)
 			{
 				if(MessageBox.Show("您输入的时间有误", "", System.Windows.Forms.MessageBoxButtons.OK) == System.Windows.Forms.DialogResult.OK)
 				{

@@ -62,12 +62,11 @@ namespace BrabeLix
 			saveDialog.DefaultExt = "xls";
 			saveDialog.Filter = "Excel文件|*.xls";
 			saveDialog.FileName = strFileName;
-			saveDialog.ShowDialog();
+			DialogResult result = saveDialog.ShowDialog();
 			FilePath=saveDialog.FileName;
 
-			// A cancelled dialog leaves the default name, which has no drive colon, so this ends
-			// the export; a chosen path always includes a drive letter.
-			if (FilePath.IndexOf(":")<0) 
+			// A cancelled dialog ends the export.
+			if (result != DialogResult.OK) 
 			{
 				return; 
 			}

@@ -367,9 +367,9 @@ namespace BrabeLix
 			xRightPos = e.MarginBounds.Left;
 			yBottomPos = e.MarginBounds.Top;
 			
-			// The 150 units are held back for the title, date and heading band. For example, a
-			// margin height of 700 with a font height of about 16 gives about 34 rows.
-			rows=(e.MarginBounds.Height-150)/printFont.GetHeight(g) ;
+			// The 150 units are held back for the title, date and heading band, and only whole rows
+			// count. For example, a margin height of 700 with a font height of 16 gives 34 rows.
+			rows=(int)((e.MarginBounds.Height-150)/printFont.GetHeight(g)) ;
 			if (lstViewQueryResult.Items.Count < rows)
 			{
 				rows=lstViewQueryResult.Items.Count;
@@ -421,7 +421,7 @@ namespace BrabeLix
 			iColEnd=iCurCol;
 
 			float iRowCount;
-			iRowCount = (e.MarginBounds.Height-150)/printFont.GetHeight(g);
+			iRowCount = (int)((e.MarginBounds.Height-150)/printFont.GetHeight(g));
 
 			// Ceiling of items divided by rows per page. For example, 100 items at 34 rows gives
 			// 3.
