@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace BrabeLix
@@ -61,7 +62,8 @@ namespace BrabeLix
 		}
 
 		/// <summary>
-		/// Hands the shown list to the print service, a column width per column.
+		/// Hands the shown list to the print service, a column width per column that holds the
+		/// heading and the longest cell in the print font.
 		/// </summary>
 		private void SetPrintBody()
 		{
@@ -73,10 +75,19 @@ namespace BrabeLix
 			if (lstView != null)
 			{
 				int[] iColWidths = new int[lstView.Columns.Count];
+				Font printFont = new Font("宋体", 12, FontStyle.Regular);
+				Graphics g = lstView.CreateGraphics();
 				for (int i = 0; i < iColWidths.Length; i++)
 				{
-					iColWidths[i] = lstView.Columns[i].Width;
+					float fWidth = g.MeasureString(lstView.Columns[i].Text, printFont).Width;
+					foreach (ListViewItem item in lstView.Items)
+					{
+						fWidth = Math.Max(fWidth, g.MeasureString(item.SubItems[i].Text, printFont).Width);
+					}
+					// Screen pixels in hundredths of an inch, the printer's unit, and a gap of 10.
+					iColWidths[i] = (int)(fWidth * 100 / g.DpiX) + 10;
 				}
+				g.Dispose();
 				printService.PrintColWidths = iColWidths;
 			}
 		}

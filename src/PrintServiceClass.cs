@@ -224,6 +224,9 @@ namespace BrabeLix
 			DialogResult result = printDialog.ShowDialog();
 			if(result == DialogResult.OK)
 			{
+				// Mono's print preview leaves its own controller in the document: the print puts
+				// the standard one back, or its pages would go to the preview.
+				printDocument.PrintController = new StandardPrintController();
 				printDocument.Print();
 			}
 		}
