@@ -91,6 +91,10 @@ namespace BrabeLix
 				{
 					components.Dispose();
 				}
+				// The System.Timers timers are not in components.
+				timerRefresh.Dispose();
+				timerShowResult.Dispose();
+				timer_AllQuery.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -1646,8 +1650,11 @@ namespace BrabeLix
 					this.hsbHour.Value = dt.Hour+3;
 				}
 			}
-			catch
+			catch(Exception ex)
 			{
+				// 读取失败时不以无效的时间查询
+				MessageBox.Show("读取最新数据时间出错！\n" + ex.Message);
+				return;
 			}
 
 			// timer_AllQuery has AutoReset off, so each Enabled = true schedules exactly one
@@ -1740,7 +1747,7 @@ namespace BrabeLix
 			{
 				// This stops at the latest data time. The button is disabled instead of moving dt
 				// past m_dtLastDateTime.
-				if(dt >= m_dtLastDateTime)
+				if(dt.AddDays(1) > m_dtLastDateTime)
 				{
 					this.btnNextDay.Enabled = false;
 				}
@@ -1775,6 +1782,13 @@ namespace BrabeLix
 		#region 绑定数据
 		private void BindData()
 		{	
+			// The statistics thread hands the binding to the window's own thread, which alone
+			// may touch the controls and dt.
+			if(this.InvokeRequired)
+			{
+				this.Invoke(new MethodInvoker(this.BindData));
+				return;
+			}
 			ChangeDTFormat();
 			// 绑定数据显示界面
 			ShowData();
@@ -1836,6 +1850,8 @@ namespace BrabeLix
 						}
 						catch
 						{
+							// 由外层显示出错
+							throw;
 						}
 					}
 				}				
@@ -1849,8 +1865,10 @@ namespace BrabeLix
 				this.lblShowDataDesc.Text = "数据处理完毕！";
                 this.progressBar1.Visible = false;
 			}
-			catch
+			catch(Exception ex)
 			{
+				this.lblShowDataDesc.Text = "数据处理出错！" + ex.Message;
+				this.progressBar1.Visible = false;
 			}
 		}
 		#endregion
@@ -2124,13 +2142,18 @@ namespace BrabeLix
 		#endregion
         
 			#region 鼠标快悬
+			private ToolTip tt = null;
 			//---------------------------------------------------
 			// 函数名 : btnPreviewDay_MouseHover
 			// 功能描述 : 鼠标悬浮事件
 			//---------------------------------------------------
 			private void btnPreviewDay_MouseHover(object sender, System.EventArgs e)
 			{
-				ToolTip tt = new ToolTip();
+				// 只建一个提示，随窗体释放
+				if(tt == null)
+				{
+					tt = new ToolTip(this.components);
+				}
 				tt.SetToolTip(this.btnPreviewDay,"前一天");
 			}
 			#endregion
@@ -2270,9 +2293,10 @@ namespace BrabeLix
 		//---------------------------------------------------
 		private void cbFlushMinute_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// A key code other than the digits 48 to 57 counts as invalid, and the last typed
-			// character is removed.
-			if(e.KeyValue < 48 || e.KeyValue > 57)
+			// A key other than the digits 48 to 57 that leaves a non-digit in the text counts as
+			// invalid, and the last typed character is removed. Navigation keys and an empty text
+			// pass.
+			if((e.KeyValue < 48 || e.KeyValue > 57) && System.Text.RegularExpressions.Regex.IsMatch(cbFlushMinute.Text, "[^0-9]"))
 			{
 				if(MessageBox.Show("您输入的时间有误", "", System.Windows.Forms.MessageBoxButtons.OK) == System.Windows.Forms.DialogResult.OK)
 				{
@@ -2391,11 +2415,11 @@ namespace BrabeLix
 
 		private void trackBar_MinBar_ValueChanged(object sender, System.EventArgs e)
 		{
-			// The string is rebuilt in the picker's Chinese date format with the chosen minute.
-			// Convert.ToDateTime must be able to parse it under the current culture.
+			// The string is rebuilt in the picker's Chinese date format with the chosen minute,
+			// and read back in that exact format whatever the current culture.
 			string tempDateTime = this.dtpSearchTime.Value.Year + "年" + this.dtpSearchTime.Value.Month + "月" +
 				this.dtpSearchTime.Value.Day + "日 " + this.dtpSearchTime.Value.Hour + "时" + this.trackBar_MinBar.Value + "分";
-			this.dtpSearchTime.Value = Convert.ToDateTime(tempDateTime);
+			this.dtpSearchTime.Value = DateTime.ParseExact(tempDateTime, "yyyy年M月d日 H时m分", System.Globalization.CultureInfo.InvariantCulture);
 			this.timer_AllQuery.Enabled = true;
 		}
 

@@ -71,9 +71,10 @@ namespace BrabeLix
 				return; 
 			}
 
+			Excel.ApplicationClass application = null;
 			try
 			{
-				Excel.ApplicationClass application =new Excel.ApplicationClass();
+				application =new Excel.ApplicationClass();
 				if (application==null)
 				{
 					MessageBox.Show("无法创建Excel对象，可能您的机子未安装Excel");
@@ -100,7 +101,7 @@ namespace BrabeLix
 					}
 				}
 				worksheet.Columns.EntireColumn.AutoFit();//列宽自适应
-				worksheet.Columns.EntireColumn.HorizontalAlignment=System.Windows.Forms.HorizontalAlignment.Center;
+				worksheet.Columns.EntireColumn.HorizontalAlignment=Excel.XlHAlign.xlHAlignCenter;
 
 				if (FilePath!="")
 				{
@@ -123,14 +124,18 @@ namespace BrabeLix
 				{
 					bExpFlag=false;
 				}
-				application.Quit();
-
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				MessageBox.Show("导出Excel时出错！\n"+ex.Message);
 			}
 			finally
 			{
+				// Excel quits whether the export ended well or not.
+				if (application!=null)
+				{
+					application.Quit();
+				}
 				GC.Collect();//强行销毁 
 			}
 

@@ -89,6 +89,7 @@ namespace BrabeLix
 			set
 			{
 				strPrintDocumentName=value;
+				printDocument.DocumentName=strPrintDocumentName;
 			}
 		}
 
@@ -276,15 +277,15 @@ namespace BrabeLix
 		}
 
 		/// <summary>
-		/// Packs the column widths greedily into strips no wider than the margin width. For
-		/// example, widths 60,120,170,75,75 total 500, which fits one strip in a width of 1000, so
+		/// Packs the widths of the list's columns greedily into strips no wider than the margin
+		/// width. For example, widths 60,120,170,75,75 total 500, which fits one strip in a width of 1000, so
 		/// this returns 1. In a width of 300 the strips are 60+120 | 170+75 | 75, so it returns 3.
 		/// </summary>
 		private int ComputePages(PrintPageEventArgs e)
 		{
 			Graphics g = e.Graphics;
 
-			int iColLength = this.iColWidths.Length;
+			int iColLength = lstViewQueryResult.Columns.Count;
 
 			int iCurWidth=0;
 			int iPages=0;
@@ -351,6 +352,7 @@ namespace BrabeLix
 				sf.FormatFlags = StringFormatFlags.FitBlackBox;
 				
 				g.DrawString(strColTitle, printFont, Brushes.Black, xPos+iCurWidth, yPos, sf);
+				sf.Dispose();
 
 				iCurWidth += iColWidths[iCurCol];
 			}
@@ -408,6 +410,7 @@ namespace BrabeLix
 					sf.FormatFlags = StringFormatFlags.FitBlackBox;
 					
 					g.DrawString(strContent, printFont, Brushes.Black, xRightPos+iCurWidth, yBottomPos, sf);
+					sf.Dispose();
 
 					iCurWidth += iColWidths[iCurCol];
 				}
@@ -426,10 +429,11 @@ namespace BrabeLix
 			float iRowCount;
 			iRowCount = (int)((e.MarginBounds.Height-150)/printFont.GetHeight(g));
 
-			// Ceiling of items divided by rows per page. For example, 100 items at 34 rows gives
-			// 3.
-			iTolPage = (int) ( lstViewQueryResult.Items.Count / iRowCount);
-			if (lstViewQueryResult.Items.Count > iTolPage*iRowCount)
+			// Ceiling of data rows divided by rows per page; the heading row of the column-title
+			// mode is no data row. For example, 100 items at 34 rows gives 3.
+			int iDataCount = lstViewQueryResult.Items.Count - (bPrintColTitleMode ? 1 : 0);
+			iTolPage = (int) ( iDataCount / iRowCount);
+			if (iDataCount > iTolPage*iRowCount)
 			{
 				iTolPage ++;
 			}
@@ -456,10 +460,10 @@ namespace BrabeLix
 			Graphics g = e.Graphics;
 	
 			// One font line plus 1 sets the height of the grey heading band and its lower rule.
-			int iFontHeight = (int) e.Graphics.MeasureString("宋体", new Font("宋体", 12, FontStyle.Regular)).Height + 1;
+			int iFontHeight = (int) e.Graphics.MeasureString("宋体", printFont).Height + 1;
 
 			// Draw Col title Background area
-			g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.LightGray), 
+			g.FillRectangle(Brushes.LightGray, 
 				e.MarginBounds.X, 
 				e.MarginBounds.Y+85, e.MarginBounds.Width, iFontHeight);
 
@@ -468,11 +472,12 @@ namespace BrabeLix
 			g.DrawLine(p, e.MarginBounds.X, e.MarginBounds.Y+81,
 				e.MarginBounds.X+e.MarginBounds.Width, e.MarginBounds.Y+81);
 
-			p = new Pen(Color.Black, 1);
+			p.Width = 1;
 			g.DrawLine(p, e.MarginBounds.X, e.MarginBounds.Y+85,
 				e.MarginBounds.X+e.MarginBounds.Width, e.MarginBounds.Y+85);
 			g.DrawLine(p, e.MarginBounds.X, e.MarginBounds.Y+iFontHeight+85,
 				e.MarginBounds.X+e.MarginBounds.Width, e.MarginBounds.Y+iFontHeight+85);
+			p.Dispose();
 		}
 
 		private void DrawBottomLine(PrintPageEventArgs e)
@@ -483,9 +488,10 @@ namespace BrabeLix
 			Pen p = new Pen(Color.Black, 1);
 			g.DrawLine(p, e.MarginBounds.X, e.MarginBounds.Height+7,
 				e.MarginBounds.X+e.MarginBounds.Width, e.MarginBounds.Height+7);
-			p = new Pen(Color.Black, 3);
+			p.Width = 3;
 			g.DrawLine(p, e.MarginBounds.X, e.MarginBounds.Height+12,
 				e.MarginBounds.X+e.MarginBounds.Width, e.MarginBounds.Height+12);
+			p.Dispose();
 		}
 
 		private void DrawTitle(PrintPageEventArgs e, string strtitle, string strcaption)
@@ -502,39 +508,40 @@ namespace BrabeLix
 			// title's height.
 			pPoint = new Point(e.MarginBounds.Left+e.MarginBounds.Width/2-iWidth/2, e.MarginBounds.Top);
 			e.Graphics.DrawString(strtitle, 
-				titlefont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), pPoint);
+				titlefont, Brushes.Black, pPoint);
 
 			// Draw Caption . . .
-			titlefont = new Font("宋体", 12, FontStyle.Regular);
+			titlefont.Dispose();
+			titlefont = printFont;
 
 			strtitle = strcaption;
 			iWidth = (int) e.Graphics.MeasureString(strtitle, titlefont).Width;
 
 			pPoint = new Point(e.MarginBounds.Left+e.MarginBounds.Width/2-iWidth/2, e.MarginBounds.Top + iHeight+5);
 			e.Graphics.DrawString(strtitle, 
-				titlefont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), pPoint);
+				titlefont, Brushes.Black, pPoint);
 		}
 
 		private void DrawDateTime(PrintPageEventArgs e, string strDate)
 		{
-			Font datefont = new Font("宋体", 12, FontStyle.Regular);
+			Font datefont = printFont;
 
 			e.Graphics.DrawString("打印日期：" + strDate, 
-				datefont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), e.MarginBounds.X, e.MarginBounds.Y+55);
+				datefont, Brushes.Black, e.MarginBounds.X, e.MarginBounds.Y+55);
 		}
 
 		private void DrawAuthor(PrintPageEventArgs e, string strAuthor)
 		{
-			Font Authorfont = new Font("宋体", 12, FontStyle.Regular);
+			Font Authorfont = printFont;
 
 			e.Graphics.DrawString("操作员：" + strAuthor, 
-				Authorfont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), e.MarginBounds.X+e.MarginBounds.Width - 150, e.MarginBounds.Y+55);
+				Authorfont, Brushes.Black, e.MarginBounds.X+e.MarginBounds.Width - 150, e.MarginBounds.Y+55);
 		}
 
 		private void DrawPages(PrintPageEventArgs e, int iCur, int iTol)
 		{
 			string pagestring = "第" + iCur.ToString() + "页 / 共" + iTol.ToString()+"页";
-			Font pagesfont = new Font("宋体", 12, FontStyle.Regular);
+			Font pagesfont = printFont;
 			int iWidth;
 			Point pagespoint;
 
@@ -544,7 +551,7 @@ namespace BrabeLix
 			pagespoint = new Point(e.MarginBounds.Left+e.MarginBounds.Width/2-iWidth/2, 
 				e.MarginBounds.Height + (int) e.Graphics.MeasureString(pagestring, pagesfont).Height);
 			e.Graphics.DrawString(pagestring, 
-				pagesfont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), pagespoint);
+				pagesfont, Brushes.Black, pagespoint);
 		}
 		#endregion
 	}

@@ -11,6 +11,11 @@ namespace Excel
 		xlWBATWorksheet = -4167
 	}
 
+	public enum XlHAlign
+	{
+		xlHAlignCenter = -4108
+	}
+
 	public class ApplicationClass
 	{
 		public Workbooks Workbooks = new Workbooks();

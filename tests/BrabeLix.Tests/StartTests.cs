@@ -31,10 +31,12 @@ namespace BrabeLix.Tests
 		}
 
 		/// <summary>
-		/// Shows the main window and waits until its query window shows the newest hour.
+		/// Shows the main window and waits until its query window shows the newest hour. Controls
+		/// are touched only from their own thread, as Windows Forms asks.
 		/// </summary>
-		private static AllQuery Open(MainForm main)
+		internal static AllQuery Open(MainForm main)
 		{
+			Control.CheckForIllegalCrossThreadCalls = true;
 			main.Show();
 			Application.DoEvents();
 			AllQuery query = (AllQuery)main.OwnedForms[0];
@@ -61,6 +63,8 @@ namespace BrabeLix.Tests
 				ListView lstView = Find<ListView>(query, "lstViewSixElementsResult");
 				Assert.Equal(new string[]{"57494", "57580"}, Db.Column(lstView, 0));
 				Assert.Equal(new string[]{"2026-12-10 08:00", "2026-12-10 08:00"}, Db.Column(lstView, 1));
+				Assert.Equal("数据处理完毕！", Find<Label>(query, "lblShowDataDesc").Text);
+				Assert.Equal("2个100.0%", Find<TextBox>(query, "txtThreeLevel").Text);
 				query.Close();
 			}
 		}
@@ -74,8 +78,12 @@ namespace BrabeLix.Tests
 				AllQuery query = Open(main);
 				ListView lstView = Find<ListView>(query, "lstViewSixElementsResult");
 
-				// In hourly mode 60 minutes starts the refresh; the test then shortens its interval.
-				Find<ComboBox>(query, "cbFlushMinute").SelectedIndex = 3;
+				// In hourly mode 60 minutes starts the refresh; the test then shortens its interval. A
+				// key that moves in the box is no wrong input.
+				ComboBox cbFlushMinute = Find<ComboBox>(query, "cbFlushMinute");
+				cbFlushMinute.SelectedIndex = 3;
+				Assert.Empty(Dialogs.Answer("", () => typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(cbFlushMinute, new object[]{new KeyEventArgs(Keys.Down)})));
 				CheckBox cbRefresh = Find<CheckBox>(query, "cbRefresh");
 				cbRefresh.Checked = true;
 				System.Timers.Timer timerRefresh = (System.Timers.Timer)typeof(AllQuery)
