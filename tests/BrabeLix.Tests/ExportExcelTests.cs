@@ -23,6 +23,7 @@ namespace BrabeLix.Tests
 				Assert.Equal(new string[]{"站号\t时间\t风向\t风速\t气温\t湿度\t气压\t雨量",
 					"57494\t2026-12-10 08:00\t270\t3.5\t5.2\t80\t1013.2\t1.2",
 					"57580\t2026-12-10 08:00\t45\t3.5\t6.1\t65\t1011.0\t0.0"}, File.ReadAllLines(strPath));
+				File.Delete(strPath);
 
 				// A row without its other cells can't be written: the user is told, and no file is made.
 				((ListView)query.Controls.Find("lstViewSixElementsResult", true)[0]).Items.Add("57496");
