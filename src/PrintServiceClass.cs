@@ -278,8 +278,9 @@ namespace BrabeLix
 
 		/// <summary>
 		/// Packs the widths of the list's columns greedily into strips no wider than the margin
-		/// width. For example, widths 60,120,170,75,75 total 500, which fits one strip in a width of 1000, so
-		/// this returns 1. In a width of 300 the strips are 60+120 | 170+75 | 75, so it returns 3.
+		/// width. For example, widths 60,120,170,75,75 total 500, which fits one strip in a width
+		/// of 1000, so this returns 1. In a width of 300 the strips are 60+120 | 170+75 | 75, so it
+		/// returns 3.
 		/// </summary>
 		private int ComputePages(PrintPageEventArgs e)
 		{
