@@ -88,6 +88,7 @@ namespace BrabeLix
 					iColWidths[i] = (int)(fWidth * 100 / g.DpiX) + 10;
 				}
 				g.Dispose();
+				printFont.Dispose();
 				printService.PrintColWidths = iColWidths;
 			}
 		}
